@@ -31,7 +31,9 @@ public class DeleteSCSxmlTests
             Assert.Equal(new[] { false, false, true }, Names.Select(name => File.Exists(dir + name)));
         Assert.True(File.Exists("Star/D/PromoPRNT.xml"));
         Directory.SetCurrentDirectory(Path.GetTempPath());
-        return File.Exists(drive + "/argument.txt");
+        bool argumentLeft = File.Exists(drive + "/argument.txt");
+        Directory.Delete(drive, true);
+        return argumentLeft;
     }
 
     [Fact]
